@@ -15,7 +15,6 @@ musicBase.AddComponent<MusicBase> ().music = new[] { new AudioClip { name = "men
 new GameObject ("OpenIAB").AddComponent<InAppBtn> ();
 new GameObject ("Menu").AddComponent<soundonManiMenu> ();
 
-// The camera shows 7.2 x 12.8 units on the 720 x 1280 screen, 100 pixels a unit.
 GameObject soundButton = new GameObject ("Sound button");
 soundButton.transform.position = new Vector3 (2.5f, 5, 0);
 soundButton.AddComponent<Collider2D> ();
@@ -46,11 +45,11 @@ Show ("after 0.4 s");
 Engine.Run (0.1f);
 Show ("after 0.5 s");
 Engine.Run (0.5f);
-Engine.Click (new Vector3 (610, 1140, 0));
+Engine.Click (camera.WorldToScreenPoint (soundButton.transform.position));
 Engine.Frame (0.1f);
 Show ("sound button clicked");
 coinPack.Clicked ();
 Show ("coin pack pressed");
-Engine.Click (new Vector3 (360, 440, 0));
+Engine.Click (camera.WorldToScreenPoint (play.transform.position));
 Engine.Frame (0.1f);
 Show ("play clicked");

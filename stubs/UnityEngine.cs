@@ -205,6 +205,10 @@ namespace UnityEngine {
 		public Vector3 ScreenToWorldPoint (Vector3 position) {
 			return transform.position + new Vector3 ((position.x / Screen.width - 0.5f) * 2 * orthographicSize * aspect, (position.y / Screen.height - 0.5f) * 2 * orthographicSize, position.z);
 		}
+		public Vector3 WorldToScreenPoint (Vector3 position) {
+			Vector3 offset = position - transform.position;
+			return new Vector3 ((offset.x / (2 * orthographicSize * aspect) + 0.5f) * Screen.width, (offset.y / (2 * orthographicSize) + 0.5f) * Screen.height, offset.z);
+		}
 	}
 
 	/// <summary>

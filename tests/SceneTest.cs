@@ -7,8 +7,8 @@ using Xunit;
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 /// <summary>
-/// Each test starts from an empty world with a main camera at the origin that shows 7.2 x 12.8
-/// units on the 720 x 1280 screen, and the game's static state as at launch.
+/// Each test starts from an empty world with a main camera at the origin, and the game's static
+/// state as at launch.
 /// </summary>
 public abstract class SceneTest {
 	protected readonly Camera camera;
@@ -28,10 +28,10 @@ public abstract class SceneTest {
 	}
 
 	/// <summary>
-	/// A click at a world point, 100 pixels a unit from the camera, and the frame that sees it.
+	/// A click at a world point, and the frame that sees it.
 	/// </summary>
 	protected void Click (float x, float y) {
-		Engine.Click (new Vector3 (360 + 100 * (x - camera.transform.position.x), 640 + 100 * (y - camera.transform.position.y), 0));
+		Engine.Click (camera.WorldToScreenPoint (new Vector3 (x, y, 0)));
 		Engine.Frame (0.1f);
 	}
 
