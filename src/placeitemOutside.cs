@@ -20,6 +20,7 @@ public class placeitemOutside : MonoBehaviour {
 
 	}
 	void OnEnable () {
+		speed = 0f;
 		for (int i = 0; i < allPointers.Length; i++) {
 			allPointers[i].SetActive(true);
 		}
@@ -32,7 +33,7 @@ public class placeitemOutside : MonoBehaviour {
 		// speed is the lerp fraction. With incrementValue 0.02 the move takes about 51 frames,
 		// then the component disables itself.
 		if (speed <= 1f) {
-				transform.localPosition = new Vector3(Mathf.Lerp(StartingPosition.x,destinationPosition.x,speed),Mathf.Lerp(StartingPosition.y,destinationPosition.y,speed),transform.position.z);
+				transform.localPosition = new Vector3(Mathf.Lerp(StartingPosition.x,destinationPosition.x,speed),Mathf.Lerp(StartingPosition.y,destinationPosition.y,speed),transform.localPosition.z);
 				speed +=incrementValue;
 		}
 		else{

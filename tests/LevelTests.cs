@@ -124,6 +124,10 @@ public class LevelTests : SceneTest {
 		Assert.True (glide.enabled);
 		Engine.Frame (0.1f);
 		Assert.False (glide.enabled);
+		glide.enabled = true;
+		Engine.Frame (0.1f);
+		Assert.True (glide.enabled);
+		Assert.Equal (new Vector3 (-2, -2, 0), pointer.transform.localPosition);
 	}
 
 	[Fact]
