@@ -3,13 +3,13 @@ using UnityEngine;
 public class SoundOff : MonoBehaviour {
 
 	/// <summary>
-	/// True means music is stopped. It starts false, so the first click stops the music.
+	/// Starts false, so the first click stops the music.
 	/// </summary>
-	bool sound ;
+	bool musicStopped ;
 	public GameObject SoundOn;
 	public GameObject SounOff;
 	void Start () {
-		Debug.Log (sound + "    in start ");
+		Debug.Log (musicStopped + "    in start ");
 	}
 
 	// Update is called once per frame
@@ -22,18 +22,18 @@ public class SoundOff : MonoBehaviour {
 	/// </summary>
 	void OnMouseDown(){
 
-		if(!sound){
+		if(!musicStopped){
 			MusicBase.Instance.GetComponent<AudioSource>().Stop();
-			Debug.Log ("in if   "+ sound);
-			sound =true;
+			Debug.Log ("in if   "+ musicStopped);
+			musicStopped =true;
 			SounOff.SetActive(true);
 			SoundOn.SetActive(false);
 
 		}
-		else if (sound==true){
+		else if (musicStopped==true){
 			MusicBase.Instance.GetComponent<AudioSource>().Play();
-			Debug.Log ("in else    "+ sound);
-			sound =false;
+			Debug.Log ("in else    "+ musicStopped);
+			musicStopped =false;
 			SounOff.SetActive(false);
 			SoundOn.SetActive(true);
 		}
