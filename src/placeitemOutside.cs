@@ -3,7 +3,7 @@ using UnityEngine;
 public class placeitemOutside : MonoBehaviour {
 	public Vector3 StartingPosition;
 	public Vector3 destinationPosition;
-	float speed = 0f;
+	float lerpFraction = 0f;
 	public float incrementValue;
 	public bool destinationChk = false;
 	public Vector3 startingScale;
@@ -20,7 +20,7 @@ public class placeitemOutside : MonoBehaviour {
 
 	}
 	void OnEnable () {
-		speed = 0f;
+		lerpFraction = 0f;
 		for (int i = 0; i < allPointers.Length; i++) {
 			allPointers[i].SetActive(true);
 		}
@@ -30,11 +30,11 @@ public class placeitemOutside : MonoBehaviour {
 
 
 
-		// speed is the lerp fraction. With incrementValue 0.02 the move takes about 51 frames,
+		// With incrementValue 0.02 the move takes about 51 frames,
 		// then the component disables itself.
-		if (speed <= 1f) {
-				transform.localPosition = new Vector3(Mathf.Lerp(StartingPosition.x,destinationPosition.x,speed),Mathf.Lerp(StartingPosition.y,destinationPosition.y,speed),transform.localPosition.z);
-				speed +=incrementValue;
+		if (lerpFraction <= 1f) {
+				transform.localPosition = new Vector3(Mathf.Lerp(StartingPosition.x,destinationPosition.x,lerpFraction),Mathf.Lerp(StartingPosition.y,destinationPosition.y,lerpFraction),transform.localPosition.z);
+				lerpFraction +=incrementValue;
 		}
 		else{
 			GetComponent<placeitemOutside>().enabled = false;
